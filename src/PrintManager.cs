@@ -81,8 +81,7 @@ public class PrintManager
         }
         catch (Exception ex)
         {
-            // The timestamp is appended directly after the message with no separator.
-            WriteToLog("CreateRTFfile Error : ", ex.Message.ToString() + DateTime.Now.ToString());
+            WriteToLog("CreateRTFfile Error : ", ex.Message.ToString() + " " + DateTime.Now.ToString());
             sOut = "";
         }
         return sOut;

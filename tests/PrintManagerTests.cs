@@ -42,4 +42,22 @@ public class PrintManagerTests
         Assert.Contains("Seal leaks", theText);
         Assert.Contains("at high speed", theText);
     }
+
+    [Fact]
+    public void CreateRTFfile_WithoutPrintDocs_ReturnsEmptyAndLogsTheError()
+    {
+        string theDirectory = NewTempDirectory();
+        Alert alert = new Alert();
+        alert.AlertNum = 9;
+
+        DateTime before = DateTime.Now;
+        string thePath = new PrintManager().CreateRTFfile(alert);
+        DateTime after = DateTime.Now;
+
+        Assert.Equal("", thePath);
+        string theLine = File.ReadAllLines(Path.Combine(theDirectory, "ProductionAlert_Client.log"))[0];
+        Assert.StartsWith("CreateRTFfile Error : ", theLine);
+        Assert.Contains("ProductionAlert_9.rtf", theLine);
+        Assert.True(theLine.EndsWith(" " + before) || theLine.EndsWith(" " + after), theLine);
+    }
 }
