@@ -28,6 +28,7 @@ public class PrintManager
         string theFooter;
         string thePath;
         string sOut;
+        FileStream theStream = null;
 
         try
         {
@@ -43,7 +44,8 @@ public class PrintManager
             // The file is created or overwritten here, before any content is written; if the
             // PrintDocs folder does not exist under the current directory, this throws and the
             // method returns an empty string.
-            RtfWriter2 writer = RtfWriter2.GetInstance(myDocument, new FileStream(thePath, FileMode.Create));
+            theStream = new FileStream(thePath, FileMode.Create);
+            RtfWriter2 writer = RtfWriter2.GetInstance(myDocument, theStream);
 
             HeaderFooter myHeader = new HeaderFooter(new Phrase(theHeader, TimesRoman_Normal_24), false);
             HeaderFooter myFooter = new HeaderFooter(new Phrase(theFooter, TimesRoman_Normal_8), false);
@@ -81,6 +83,11 @@ public class PrintManager
         }
         catch (Exception ex)
         {
+            // Release the file, so that the alert can be printed again.
+            if (theStream != null)
+            {
+                theStream.Close();
+            }
             WriteToLog("CreateRTFfile Error : ", ex.Message.ToString() + " " + DateTime.Now.ToString());
             sOut = "";
         }

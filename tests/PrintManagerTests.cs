@@ -44,6 +44,20 @@ public class PrintManagerTests
     }
 
     [Fact]
+    public void CreateRTFfile_AfterAFailedPrint_ReprintsTheSameAlert()
+    {
+        Directory.CreateDirectory(Path.Combine(NewTempDirectory(), "PrintDocs"));
+        Alert alert = new Alert();
+        alert.AlertNum = 8;
+
+        Assert.Equal("", new PrintManager().CreateRTFfile(alert));
+        alert.ProductIssue = "Seal leaks";
+        string thePath = new PrintManager().CreateRTFfile(alert);
+
+        Assert.Contains("Seal leaks", File.ReadAllText(thePath));
+    }
+
+    [Fact]
     public void CreateRTFfile_WithoutPrintDocs_ReturnsEmptyAndLogsTheError()
     {
         string theDirectory = NewTempDirectory();
