@@ -12,7 +12,7 @@ public class PrintManager
 {
     private static Font TimesRoman_Normal_8   = new Font(Font.TIMES_ROMAN, 8,  Font.NORMAL);
     private static Font TimesRoman_Normal_10 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL);
-    private static Font TimesRoman_Normal_12_Bold = new Font(Font.TIMES_ROMAN, 12, Font.BOLD);
+    private static Font TimesRoman_Bold_12 = new Font(Font.TIMES_ROMAN, 12, Font.BOLD);
     private static Font TimesRoman_Normal_24 = new Font(Font.TIMES_ROMAN, 24, Font.NORMAL);
     private static Font normalHelveticaFont = new Font(Font.HELVETICA, 10, Font.NORMAL);
 
@@ -64,14 +64,14 @@ public class PrintManager
 
             // add a paragraph to the document
             myDocument.Add(new Paragraph(" ", TimesRoman_Normal_10));
-            myDocument.Add(new Paragraph("Alert Number: " + alert.AlertNum, TimesRoman_Normal_12_Bold));
-            myDocument.Add(new Paragraph("Alert Created: " + alert.AlertCreateDate, TimesRoman_Normal_12_Bold));
-            myDocument.Add(new Paragraph("Alert Status: " + alert.AlertStatus, TimesRoman_Normal_12_Bold));
-            myDocument.Add(new Paragraph("Issued By: " + alert.UserName, TimesRoman_Normal_12_Bold));
-            myDocument.Add(new Paragraph("Product Number: " + alert.ProductNum, TimesRoman_Normal_12_Bold));
-            myDocument.Add(new Paragraph("Product Name: " + alert.ProductName, TimesRoman_Normal_12_Bold));
+            myDocument.Add(new Paragraph("Alert Number: " + alert.AlertNum, TimesRoman_Bold_12));
+            myDocument.Add(new Paragraph("Alert Created: " + alert.AlertCreateDate, TimesRoman_Bold_12));
+            myDocument.Add(new Paragraph("Alert Status: " + alert.AlertStatus, TimesRoman_Bold_12));
+            myDocument.Add(new Paragraph("Issued By: " + alert.UserName, TimesRoman_Bold_12));
+            myDocument.Add(new Paragraph("Product Number: " + alert.ProductNum, TimesRoman_Bold_12));
+            myDocument.Add(new Paragraph("Product Name: " + alert.ProductName, TimesRoman_Bold_12));
             myDocument.Add(new Paragraph(" ", TimesRoman_Normal_10));
-            myDocument.Add(new Paragraph("Product Issue:", TimesRoman_Normal_12_Bold));
+            myDocument.Add(new Paragraph("Product Issue:", TimesRoman_Bold_12));
             // Only carriage returns are removed, so each CRLF line break in the issue text reaches
             // the document as a single newline.
             myDocument.Add(new Paragraph(alert.ProductIssue.Replace("\r", "") , TimesRoman_Normal_10));
