@@ -45,7 +45,7 @@ public class PrintManager
             // PrintDocs folder does not exist under the current directory, this throws and the
             // method returns an empty string.
             theStream = new FileStream(thePath, FileMode.Create);
-            RtfWriter2 writer = RtfWriter2.GetInstance(myDocument, theStream);
+            RtfWriter2.GetInstance(myDocument, theStream);
 
             HeaderFooter myHeader = new HeaderFooter(new Phrase(theHeader, TimesRoman_Normal_24), false);
             HeaderFooter myFooter = new HeaderFooter(new Phrase(theFooter, TimesRoman_Normal_8), false);
@@ -88,7 +88,7 @@ public class PrintManager
             {
                 theStream.Close();
             }
-            WriteToLog("CreateRTFfile Error : ", ex.Message.ToString() + " " + DateTime.Now.ToString());
+            WriteToLog("CreateRTFfile Error : ", ex.Message + " " + DateTime.Now.ToString());
             sOut = "";
         }
         return sOut;
